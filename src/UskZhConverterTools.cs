@@ -10,7 +10,10 @@ using OpenCCNET;
 namespace CyteNo.FrameWork.BrateBex.Extension
 {
     /// <summary>
+    /// 简体繁体工具
     /// 採用OpenCC模塊實現
+    /// JiebaResource 需要资源包，增强繁体识别
+    /// 启用则资源包复制到输出目录
     /// </summary>
     public class UskZhConverterTools
     {
@@ -24,6 +27,8 @@ namespace CyteNo.FrameWork.BrateBex.Extension
             {
                 lock (_lock)
                 {
+                    // Checked again under the lock because another thread may have created the
+                    // instance while this one waited.
                     // The second check inside the lock stops two threads that both saw null from
                     // each creating an instance and initializing the converter twice.
                     if (instance == null)
@@ -33,6 +38,8 @@ namespace CyteNo.FrameWork.BrateBex.Extension
                         // once and only when conversion is on.
                         if (isOpen)
                         {
+                            // Loads the dictionaries and segmentation resources once, inside the
+                            // lock, so converter setup never runs twice.
                             ZhConverter.Initialize("Dictionary", "JiebaResource");
                         }
                     }
@@ -47,6 +54,7 @@ namespace CyteNo.FrameWork.BrateBex.Extension
         /// <returns></returns>
         public string HansToHant(string input)
         {
+            // When conversion is off, input is returned as is, null included.
             // The switch is checked on every call; when off, the same string comes back, null
             // included.
             if (isOpen)
