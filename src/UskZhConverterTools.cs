@@ -17,7 +17,7 @@ namespace CyteNo.FrameWork.BrateBex.Extension
     /// </summary>
     public class UskZhConverterTools
     {
-        private static UskZhConverterTools instance = null;
+        private static volatile UskZhConverterTools instance = null;
         private static object _lock = new object();
         static bool isOpen = true;//轉換開關，可以根據需要修改初始值
 
@@ -33,7 +33,6 @@ namespace CyteNo.FrameWork.BrateBex.Extension
                     // each creating an instance and initializing the converter twice.
                     if (instance == null)
                     {
-                        instance = new UskZhConverterTools();
                         // The switch is read here only at first creation, so dictionaries load
                         // once and only when conversion is on.
                         if (isOpen)
@@ -42,6 +41,9 @@ namespace CyteNo.FrameWork.BrateBex.Extension
                             // lock, so converter setup never runs twice.
                             ZhConverter.Initialize("Dictionary", "JiebaResource");
                         }
+                        // Published only now, so no thread gets the instance before the
+                        // dictionaries have loaded.
+                        instance = new UskZhConverterTools();
                     }
                 }
             }

@@ -1,5 +1,8 @@
+using System;
 using System.Reflection;
+using System.Threading;
 using CyteNo.FrameWork.BrateBex.Extension;
+using OpenCCNET;
 using Xunit;
 
 public class UskZhConverterToolsTests
@@ -9,9 +12,25 @@ public class UskZhConverterToolsTests
     [Fact]
     public void InstanceIsSharedAndLoadsTheConverter()
     {
+        // Start afresh, then let another thread create the instance: it must not be seen before
+        // the dictionaries have loaded.
+        FieldInfo instance = typeof(UskZhConverterTools).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static);
+        instance.SetValue(null, null);
+        typeof(ZhConverter).GetField("s2tw", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, IntPtr.Zero);
+        Thread creator = new Thread(() => UskZhConverterTools.Instance());
+        creator.Start();
+        UskZhConverterTools seen = null;
+        while (seen == null && creator.IsAlive)
+        {
+            seen = (UskZhConverterTools)instance.GetValue(null);
+        }
+        seen ??= (UskZhConverterTools)instance.GetValue(null);
+        Assert.Equal("軟件", seen.HansToTW("软件"));
+        creator.Join();
+
         UskZhConverterTools tools = UskZhConverterTools.Instance();
         Assert.Same(tools, UskZhConverterTools.Instance());
-        Assert.Equal("軟件", tools.HansToHant("软件"));
+        Assert.Same(seen, tools);
     }
 
     [Fact]
